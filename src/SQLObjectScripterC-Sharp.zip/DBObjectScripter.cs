@@ -714,7 +714,7 @@ namespace SQLObjectScripter
         //Load objects in the XML file
         private void btnOpenFile_Click(object sender, EventArgs e)
         {
-            clsSValidator val = new clsSValidator(txtXMLFilePath.Text.Trim(),ProgramPath + "\\SQLObjectScripter.xsd");
+            clsSValidator val = new clsSValidator(txtXMLFilePath.Text.Trim(),System.IO.Path.Combine(ProgramPath, "SQLObjectScripter.xsd"));
             bool invalid;
             val.ValidateXMLFile(out invalid);
             if (invalid)
@@ -778,7 +778,7 @@ namespace SQLObjectScripter
                 MessageBox.Show("Must connect to Database and Load XML File first.", "Incomplete Data", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            clsSValidator val = new clsSValidator(txtXMLFilePath.Text.Trim(),ProgramPath + "\\SQLObjectScripter.xsd");
+            clsSValidator val = new clsSValidator(txtXMLFilePath.Text.Trim(),System.IO.Path.Combine(ProgramPath, "SQLObjectScripter.xsd"));
             bool invalid;
             val.ValidateXMLFile(out invalid);
             if (invalid)
