@@ -1117,6 +1117,7 @@ namespace SQLObjectScripter
                                 }
                                 break;
                             case "tbldatatype":
+                                length = xread.Value; //the type of this column, not the last sized one
                                 switch (xread.Value.ToLower())
                                 {
                                     case "bigint":

@@ -24,17 +24,21 @@ namespace SQLObjectScripter.Tests
             Exception failure = null;
             Thread ui = new Thread(() =>
             {
-                DBObjectScripter form = new DBObjectScripter();
-                Timer start = new Timer { Interval = 50 };
-                start.Tick += (s, e) =>
+                try
                 {
-                    start.Stop();
-                    try { steps(form); }
-                    catch (Exception ex) { failure = ex; }
-                    form.Close();
-                };
-                start.Start();
-                Application.Run(form);
+                    DBObjectScripter form = new DBObjectScripter();
+                    Timer start = new Timer { Interval = 50 };
+                    start.Tick += (s, e) =>
+                    {
+                        start.Stop();
+                        try { steps(form); }
+                        catch (Exception ex) { failure = ex; }
+                        form.Close();
+                    };
+                    start.Start();
+                    Application.Run(form);
+                }
+                catch (Exception ex) { failure = ex; }
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -8,48 +9,8 @@ using Xunit;
 namespace SQLObjectScripter.Tests
 {
     //one test for each job of the program, through its main form
-    public class JobTests
+    public class JobTests : Steps
     {
-        public const string Source = "scripter_shop";
-        public const string Target = "scripter_copy";
-
-        public JobTests()
-        {
-            Db.Make(Source, Db.Shop);
-        }
-
-        public static string TempFile(string name) => Path.Combine(Path.GetTempPath(), name);
-
-        //Connect, a database, Load on the Export tab
-        public static void LoadSource(Form form, string database = Source)
-        {
-            form.Find<ComboBox>("cboSqlServers").Text = "localhost";
-            form.Press("btnConnect");
-            form.Find<ComboBox>("cboDatabases").SelectedItem = database;
-            form.Press("btnLoad");
-        }
-
-        //the whole source database written to a file through the Export tab
-        public static void Export(Form form, string file)
-        {
-            File.Delete(file);
-            LoadSource(form);
-            form.Press("btnSelectAllObj");
-            Gui.Dialogs(() => form.Press("btnCreateXMLFile"), file);
-        }
-
-        //Connect, the target database, Load on the Synchronize tab, and the file opened
-        public static void OpenForSync(Form form, string file, string database = Target)
-        {
-            form.Tab("tpgSync");
-            form.Find<ComboBox>("cboSqlServersSync").Text = "localhost";
-            form.Press("btnConnectSync");
-            form.Find<ComboBox>("cboDatabasesSync").SelectedItem = database;
-            form.Press("btnLoadSync");
-            form.Find<TextBox>("txtXMLFilePath").Text = file;
-            form.Press("btnOpenFile");
-        }
-
         [Fact]
         public void Start()
         {
@@ -68,11 +29,14 @@ namespace SQLObjectScripter.Tests
         {
             Gui.Run(form =>
             {
-                form.Tab("tpgSync");
-                form.Press("btnLoadSyncDBs");
                 ComboBox servers = form.Find<ComboBox>("cboSqlServers");
-                Assert.Equal(new[] { Environment.MachineName }, servers.Items.Cast<string>());
-                Assert.Equal(new[] { Environment.MachineName }, form.Find<ComboBox>("cboSqlServersSync").Items.Cast<string>());
+                foreach (string[] tab in new[] { new[] { "tpgExport", "btnLoadExportDBs" }, new[] { "tpgSync", "btnLoadSyncDBs" } })
+                {
+                    form.Tab(tab[0]);
+                    form.Press(tab[1]);
+                    Assert.Equal(new[] { Environment.MachineName }, servers.Items.Cast<string>());
+                    Assert.Equal(new[] { Environment.MachineName }, form.Find<ComboBox>("cboSqlServersSync").Items.Cast<string>());
+                }
                 servers.SelectedIndex = 0;
                 form.Tab("tpgExport");
                 form.Press("btnConnect");
@@ -259,9 +223,8 @@ namespace SQLObjectScripter.Tests
         {
             Gui.Run(form =>
             {
-                var shown = Gui.Dialogs(() => form.Find<ToolStripMenuItem>("aboutToolStripMenuItem").PerformClick());
-                Assert.Equal(1, shown.Count);
-                Assert.StartsWith("About SQL Object Scripter: SQL Object Scripter\nVersion 1.0.0.0\n", shown[0]);
+                List<string> shown = Gui.Dialogs(() => form.Find<ToolStripMenuItem>("aboutToolStripMenuItem").PerformClick());
+                Assert.StartsWith("About SQL Object Scripter: SQL Object Scripter\nVersion 1.0.0.0\n", Assert.Single(shown));
             });
         }
 

@@ -6,14 +6,10 @@ using Xunit;
 namespace SQLObjectScripter.Tests
 {
     //the rules and error paths that the jobs rest on
-    public class RuleTests
+    public class RuleTests : Steps
     {
-        const string Source = JobTests.Source;
-        const string Target = JobTests.Target;
-
         public RuleTests()
         {
-            Db.Make(Source, Db.Shop);
             Db.Make(Target);
         }
 
@@ -53,17 +49,17 @@ namespace SQLObjectScripter.Tests
         [Fact]
         public void NothingSelected()
         {
-            string file = JobTests.TempFile("scripter_nothing.xml");
+            string file = TempFile("scripter_nothing.xml");
             Gui.Run(form =>
             {
-                JobTests.Export(form, file);
+                Export(form, file);
                 Assert.Equal(new[] { "Nothing Selected: Select Objects first." }, Gui.Dialogs(() => form.Press("btnCreateXMLFile")));
                 form.Tab("tpgSync");
                 form.Find<TextBox>("txtXMLFilePath").Text = file;
                 form.Press("btnOpenFile");
                 form.Press("btnSelectAllObjSync");
                 Assert.Equal(new[] { "Incomplete Data: Must connect to Database and Load XML File first." }, Gui.Dialogs(() => form.Press("btnSyncDB")));
-                JobTests.OpenForSync(form, file);
+                OpenForSync(form, file);
                 Assert.Equal(new[] { "Incomplete Data: Must connect to Database and Load XML File first." }, Gui.Dialogs(() => form.Press("btnSyncDB")));
             });
             Assert.Empty(Db.Rows(Target, "SHOW TABLES"));
@@ -72,14 +68,14 @@ namespace SQLObjectScripter.Tests
         [Fact]
         public void FileThatBreaksTheSchemaOrIsMissing()
         {
-            string good = JobTests.TempFile("scripter_good.xml");
-            string bad = JobTests.TempFile("scripter_bad.xml");
+            string good = TempFile("scripter_good.xml");
+            string bad = TempFile("scripter_bad.xml");
             Gui.Run(form =>
             {
-                JobTests.Export(form, good);
+                Export(form, good);
                 File.WriteAllText(bad, File.ReadAllText(good).Replace("TableName>", "TableNam>"));
                 form.Tab("tpgSync");
-                foreach (string file in new[] { bad, JobTests.TempFile("scripter_missing.xml"), "" })
+                foreach (string file in new[] { bad, TempFile("scripter_missing.xml"), "" })
                 {
                     form.Find<TextBox>("txtXMLFilePath").Text = file;
                     string shown = Gui.Dialogs(() => form.Press("btnOpenFile")).Single();
@@ -95,12 +91,12 @@ namespace SQLObjectScripter.Tests
         [Fact]
         public void SynchronizeTwiceChangesNothing()
         {
-            string file = JobTests.TempFile("scripter_twice.xml");
+            string file = TempFile("scripter_twice.xml");
             string[] show = { "SHOW CREATE TABLE customer", "SHOW CREATE TABLE basket", "SHOW CREATE VIEW best_customers", "SHOW CREATE PROCEDURE baskets_of", "SHOW CREATE FUNCTION with_tax" };
             Gui.Run(form =>
             {
-                JobTests.Export(form, file);
-                JobTests.OpenForSync(form, file);
+                Export(form, file);
+                OpenForSync(form, file);
                 form.Press("btnSelectAllObjSync");
                 Assert.Equal(new[] { "Database Sync: Objects have been synchronized." }, Gui.Dialogs(() => form.Press("btnSyncDB")));
                 Db.Run(Target, "INSERT INTO customer (name) VALUES ('Cy')", "INSERT INTO basket (customer_id, total) VALUES (3, 5)");
@@ -115,12 +111,12 @@ namespace SQLObjectScripter.Tests
         [Fact]
         public void SynchronizeAltersAnExistingTable()
         {
-            string file = JobTests.TempFile("scripter_alter.xml");
+            string file = TempFile("scripter_alter.xml");
             Db.Run(Target, "CREATE TABLE customer (id INT NOT NULL AUTO_INCREMENT PRIMARY KEY, name VARCHAR(20) NOT NULL)", "INSERT INTO customer (name) VALUES ('Dee')");
             Gui.Run(form =>
             {
-                JobTests.Export(form, file);
-                JobTests.OpenForSync(form, file);
+                Export(form, file);
+                OpenForSync(form, file);
                 form.Find<ListBox>("lbxSyncTbls").SelectedItem = "customer";
                 Assert.Equal(new[] { "Database Sync: Objects have been synchronized." }, Gui.Dialogs(() => form.Press("btnSyncDB")));
             });
@@ -133,15 +129,33 @@ namespace SQLObjectScripter.Tests
         [Fact]
         public void StatementThatMariaDbRefuses()
         {
-            string file = JobTests.TempFile("scripter_refused.xml");
+            string file = TempFile("scripter_refused.xml");
             Gui.Run(form =>
             {
-                JobTests.Export(form, file);
-                JobTests.OpenForSync(form, file);
+                Export(form, file);
+                OpenForSync(form, file);
                 form.Find<ListBox>("lbxSyncViews").SelectedItem = "best_customers";
                 string shown = Gui.Dialogs(() => form.Press("btnSyncDB")).Single();
                 Assert.StartsWith("Sync Error: Table '" + Target + ".customer' doesn't exist", shown);
             });
+        }
+
+        //each MariaDB type is exported as the SQL Server type that synchronizes back to it
+        [Fact]
+        public void SynchronizeKeepsEachType()
+        {
+            string file = TempFile("scripter_types.xml");
+            Db.Make(Source, "CREATE TABLE kinds (a TINYINT NOT NULL, b SMALLINT, c INT, d BIGINT, e BIT, f DECIMAL(12,3), g FLOAT, h DOUBLE, i DATETIME, j TIMESTAMP NULL, "
+                + "k CHAR(3) CHARACTER SET latin1, l CHAR(4), m VARCHAR(5) CHARACTER SET latin1, n VARCHAR(6) DEFAULT 'x', o TEXT CHARACTER SET latin1, p TEXT, "
+                + "q LONGTEXT CHARACTER SET latin1, r LONGTEXT, s BINARY(7), t VARBINARY(8), u BLOB, v LONGBLOB, w UUID, x DECIMAL(5,0) DEFAULT 7, y LONGBLOB)");
+            Gui.Run(form =>
+            {
+                Export(form, file);
+                OpenForSync(form, file);
+                form.Press("btnSelectAllObjSync");
+                Assert.Equal(new[] { "Database Sync: Objects have been synchronized." }, Gui.Dialogs(() => form.Press("btnSyncDB")));
+            });
+            Assert.Equal(Db.Rows(Source, "SHOW CREATE TABLE kinds"), Db.Rows(Target, "SHOW CREATE TABLE kinds"));
         }
     }
 }
