@@ -17,11 +17,11 @@ namespace SQLObjectScripter.Tests
         protected static string TempFile(string name) => Path.Combine(Path.GetTempPath(), name);
 
         //Connect, a database, Load on the Export tab
-        protected static void LoadSource(Form form, string database = Source)
+        protected static void LoadSource(Form form)
         {
             form.Find<ComboBox>("cboSqlServers").Text = "localhost";
             form.Press("btnConnect");
-            form.Find<ComboBox>("cboDatabases").SelectedItem = database;
+            form.Find<ComboBox>("cboDatabases").SelectedItem = Source;
             form.Press("btnLoad");
         }
 
@@ -35,12 +35,12 @@ namespace SQLObjectScripter.Tests
         }
 
         //Connect, the target database, Load on the Synchronize tab, and the file opened
-        protected static void OpenForSync(Form form, string file, string database = Target)
+        protected static void OpenForSync(Form form, string file)
         {
             form.Tab("tpgSync");
             form.Find<ComboBox>("cboSqlServersSync").Text = "localhost";
             form.Press("btnConnectSync");
-            form.Find<ComboBox>("cboDatabasesSync").SelectedItem = database;
+            form.Find<ComboBox>("cboDatabasesSync").SelectedItem = Target;
             form.Press("btnLoadSync");
             form.Find<TextBox>("txtXMLFilePath").Text = file;
             form.Press("btnOpenFile");
