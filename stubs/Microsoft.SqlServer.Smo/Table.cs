@@ -187,7 +187,8 @@ namespace Microsoft.SqlServer.Management.Smo
         public void Drop()
         {
             Table table = (Table)Parent;
-            table.Database.Execute("ALTER TABLE " + Quote(table.Name) + " DROP INDEX " + Quote(Name));
+            //SQL Server lets an index go while a foreign key uses it; MariaDB does so only with the checks off
+            table.Database.Execute("SET foreign_key_checks = 0; ALTER TABLE " + Quote(table.Name) + " DROP INDEX " + Quote(Name));
             table.Indexes.Remove(this);
         }
 

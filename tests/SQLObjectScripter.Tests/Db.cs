@@ -15,7 +15,7 @@ namespace SQLObjectScripter.Tests
             "CREATE TABLE customer (id INT NOT NULL AUTO_INCREMENT PRIMARY KEY, name VARCHAR(50) NOT NULL, email VARCHAR(100) NULL, "
                 + "UNIQUE KEY ux_customer_email (email), KEY ix_customer_name (name))",
             "CREATE TABLE basket (id INT NOT NULL AUTO_INCREMENT PRIMARY KEY, customer_id INT NOT NULL, total DECIMAL(10,2) NOT NULL DEFAULT 0, "
-                + "placed DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP, note TEXT, "
+                + "placed DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP, note TEXT, KEY ix_basket_customer_placed (customer_id, placed), "
                 + "CONSTRAINT fk_basket_customer FOREIGN KEY (customer_id) REFERENCES customer (id) ON DELETE CASCADE)",
             "CREATE VIEW customer_totals AS SELECT customer_id, SUM(total) AS total FROM basket GROUP BY customer_id",
             "CREATE VIEW best_customers AS SELECT c.name, t.total FROM customer c JOIN customer_totals t ON t.customer_id = c.id WHERE t.total > 100",
