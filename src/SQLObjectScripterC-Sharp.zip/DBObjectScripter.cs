@@ -35,7 +35,7 @@ namespace SQLObjectScripter
             lblFunctionCount.Text = "";
             lblStoredProcCount.Text = "";
 
-            ProgramPath = System.IO.Directory.GetCurrentDirectory();
+            ProgramPath = AppDomain.CurrentDomain.BaseDirectory;
         }
 
         //get Export Servers on network
@@ -43,7 +43,7 @@ namespace SQLObjectScripter
         {
             try
             {
-                cboSqlServersSync.Items.Clear();
+                cboSqlServers.Items.Clear();
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 DataTable mytbl = SmoApplication.EnumAvailableSqlServers(false);
 
@@ -265,6 +265,8 @@ namespace SQLObjectScripter
 
 
             XmlTextWriter xwrite = new XmlTextWriter(saveAs.FileName, null);
+            try
+            {
             xwrite.Formatting = Formatting.Indented;
             xwrite.WriteStartDocument();
             xwrite.WriteStartElement("Database");
@@ -294,10 +296,10 @@ namespace SQLObjectScripter
                         xwrite.WriteStartElement("tblDataType");
                         xwrite.WriteString(sCol.DataType.SqlDataType.ToString());
                         xwrite.WriteEndElement();
-                        if (sCol.DataType.SqlDataType.ToString().ToLower().Contains("char")||sCol.DataType.SqlDataType.ToString().ToLower().Contains("binary")||sCol.DataType.SqlDataType.ToString().ToLower().Contains("decimal"))
+                        if (sCol.DataType.SqlDataType.ToString().ToLower().Contains("char")||sCol.DataType.SqlDataType.ToString().ToLower().Contains("binary")||sCol.DataType.SqlDataType.ToString().ToLower().Contains("decimal")||sCol.DataType.SqlDataType.ToString().ToLower().Contains("numeric"))
                         {
                             xwrite.WriteStartElement("Length");
-                            if (sCol.DataType.SqlDataType == SqlDataType.Decimal)
+                            if (sCol.DataType.SqlDataType == SqlDataType.Decimal || sCol.DataType.SqlDataType == SqlDataType.Numeric)
                             {
                                 xwrite.WriteString(sCol.DataType.NumericScale.ToString() + "," + sCol.DataType.NumericPrecision.ToString());
                             }
@@ -481,9 +483,13 @@ namespace SQLObjectScripter
             xwrite.WriteEndElement();
             xwrite.WriteEndDocument();
             xwrite.Flush();
+            }
+            finally
+            {
             xwrite.Close();
-            btnClearAllObj_Click(sender, e);
             this.Cursor = System.Windows.Forms.Cursors.Default;
+            }
+            btnClearAllObj_Click(sender, e);
             System.Windows.Forms.MessageBox.Show(saveAs.FileName + " \nhas been created.", "XML File");
         }
 
@@ -594,7 +600,7 @@ namespace SQLObjectScripter
         {
             try
             {
-                cboSqlServers.Items.Clear();
+                cboSqlServersSync.Items.Clear();
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 DataTable mytbl = SmoApplication.EnumAvailableSqlServers(false);
 
@@ -1158,6 +1164,8 @@ namespace SQLObjectScripter
                                         col.DataType = DataType.VarBinaryMax; break;
                                     case "varcharmax":
                                         col.DataType = DataType.VarCharMax; break;
+                                    case "xml":
+                                        col.DataType = DataType.Xml(""); break;
                                     default:
                                         //if a datatype has a specified length, this is used.
                                         length = xread.Value; break;
@@ -1176,6 +1184,9 @@ namespace SQLObjectScripter
                                         char[] delimvals = {','}; 
                                         decimalvals = xread.Value.Split(delimvals);
                                         col.DataType = DataType.Decimal(Convert.ToInt32(decimalvals[0]), Convert.ToInt32(decimalvals[1])); break;
+                                    case "numeric":
+                                        decimalvals = xread.Value.Split(',');
+                                        col.DataType = DataType.Numeric(Convert.ToInt32(decimalvals[0]), Convert.ToInt32(decimalvals[1])); break;
                                     case "char":
                                         col.DataType = DataType.Char(Convert.ToInt32(xread.Value)); break;
                                     case "nchar":

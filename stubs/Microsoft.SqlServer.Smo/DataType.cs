@@ -6,8 +6,8 @@ namespace Microsoft.SqlServer.Management.Smo
 {
     public enum SqlDataType
     {
-        BigInt, Binary, Bit, Char, DateTime, Decimal, Float, Image, Int, Money, NChar, NText, NVarChar, NVarCharMax, Real,
-        SmallDateTime, SmallInt, SmallMoney, Text, Timestamp, TinyInt, UniqueIdentifier, VarBinary, VarBinaryMax, VarChar, VarCharMax
+        BigInt, Binary, Bit, Char, DateTime, Decimal, Float, Image, Int, Money, NChar, NText, Numeric, NVarChar, NVarCharMax, Real,
+        SmallDateTime, SmallInt, SmallMoney, Text, Timestamp, TinyInt, UniqueIdentifier, VarBinary, VarBinaryMax, VarChar, VarCharMax, Xml
     }
 
     public class DataType
@@ -56,6 +56,9 @@ namespace Microsoft.SqlServer.Management.Smo
         public static DataType Binary(int maxLength) => new DataType(SqlDataType.Binary, maxLength);
         public static DataType VarBinary(int maxLength) => new DataType(SqlDataType.VarBinary, maxLength);
         public static DataType Decimal(int scale, int precision) => new DataType(SqlDataType.Decimal, 0, scale, precision);
+        public static DataType Numeric(int scale, int precision) => new DataType(SqlDataType.Numeric, 0, scale, precision);
+        //MariaDB has no XML schema collections: the schema's name is not kept
+        public static DataType Xml(string schemaName) => new DataType(SqlDataType.Xml, -1);
         public static DataType Char(int maxLength) => new DataType(SqlDataType.Char, maxLength);
         public static DataType NChar(int maxLength) => new DataType(SqlDataType.NChar, maxLength);
         public static DataType VarChar(int maxLength) => new DataType(SqlDataType.VarChar, maxLength);
@@ -75,10 +78,10 @@ namespace Microsoft.SqlServer.Management.Smo
                 case SqlDataType.VarChar: return Sized("varchar", "longtext") + Plain;
                 case SqlDataType.NVarChar: return Sized("varchar", "longtext") + Unicode;
                 case SqlDataType.VarCharMax: return "longtext" + Plain;
-                case SqlDataType.NVarCharMax: return "longtext" + Unicode;
+                case SqlDataType.NVarCharMax: case SqlDataType.Xml: return "longtext" + Unicode;
                 case SqlDataType.Text: return "text" + Plain;
                 case SqlDataType.NText: return "text" + Unicode;
-                case SqlDataType.Decimal: return "decimal(" + NumericPrecision + "," + NumericScale + ")";
+                case SqlDataType.Decimal: case SqlDataType.Numeric: return "decimal(" + NumericPrecision + "," + NumericScale + ")";
                 case SqlDataType.Money: return "decimal(19,4)";
                 case SqlDataType.SmallMoney: return "decimal(10,4)";
                 case SqlDataType.Float: return "double";

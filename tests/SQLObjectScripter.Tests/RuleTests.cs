@@ -151,6 +151,8 @@ namespace SQLObjectScripter.Tests
             Gui.Run(form =>
             {
                 Export(form, file);
+                //SQL Server's numeric and xml, which MariaDB keeps as decimal and longtext
+                File.WriteAllText(file, File.ReadAllText(file).Replace(">Decimal<", ">Numeric<").Replace(">NVarCharMax<", ">Xml<"));
                 OpenForSync(form, file);
                 form.Press("btnSelectAllObjSync");
                 Assert.Equal(new[] { "Database Sync: Objects have been synchronized." }, Gui.Dialogs(() => form.Press("btnSyncDB")));
