@@ -1295,12 +1295,10 @@ namespace SQLObjectScripter
                                 }
                                 break;
                             case "idxclustered":
-                                Microsoft.SqlServer.Management.Smo.Index myInd = ind;
-                                myInd.IsClustered = (xread.Value.ToLower() == "true") ? true : false;
+                                ind.IsClustered = (xread.Value.ToLower() == "true") ? true : false;
                                 break;
                             case "idxunique":
-                                Microsoft.SqlServer.Management.Smo.Index myIn = ind;
-                                myIn.IsUnique = (xread.Value.ToLower() == "true") ? true : false;
+                                ind.IsUnique = (xread.Value.ToLower() == "true") ? true : false;
                                 break;
                             case "idxcolname":
                                 //create the indexed column
